@@ -1,7 +1,6 @@
 using Android.Content;
 using Android.Runtime;
 using Java.Lang;
-using Java.Util;
 using System;
 using System.Collections.Generic;
 

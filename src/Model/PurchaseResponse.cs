@@ -1,7 +1,6 @@
 using System;
 using Org.Json;
 using Android.Runtime;
-using Android.Util;
 
 namespace Com.Amazon.Device.Iap.Model
 {

@@ -1,6 +1,5 @@
 using Android.Runtime;
 using Java.Lang;
-using Java.Util;
 using Org.Json;
 using System;
 

@@ -1,0 +1,124 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Amazon.Device.Iap.Model
+{
+	/// <summary>
+	/// The answer to GetPurchaseUpdates, handed to the listener.
+	/// </summary>
+	[global::Android.Runtime.Register ("com/amazon/device/iap/model/PurchaseUpdatesResponse", DoNotGenerateAcw=true)]
+	public sealed partial class PurchaseUpdatesResponse : global::Java.Lang.Object {
+		static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/amazon/device/iap/model/PurchaseUpdatesResponse", ref java_class_handle);
+			}
+		}
+
+		protected override System.IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (PurchaseUpdatesResponse); }
+		}
+
+		/// <summary>
+		/// Only the runtime builds these, from the Java answer handed to the listener.
+		/// </summary>
+		internal PurchaseUpdatesResponse (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		static IntPtr id_getRequestId;
+		public unsafe global::Com.Amazon.Device.Iap.Model.RequestId RequestId {
+			[Register ("getRequestId", "()Lcom/amazon/device/iap/model/RequestId;", "GetGetRequestIdHandler")]
+			get {
+				if (id_getRequestId == IntPtr.Zero)
+					id_getRequestId = JNIEnv.GetMethodID (class_ref, "getRequestId", "()Lcom/amazon/device/iap/model/RequestId;");
+				return global::Java.Lang.Object.GetObject<global::Com.Amazon.Device.Iap.Model.RequestId> (JNIEnv.CallObjectMethod  (Handle, id_getRequestId), JniHandleOwnership.TransferLocalRef);
+			}
+		}
+
+		static IntPtr id_getReceipts;
+		/// <summary>
+		/// A managed copy of the Java list of receipts.
+		/// </summary>
+		public unsafe global::System.Collections.Generic.IList<global::Com.Amazon.Device.Iap.Model.Receipt> Receipts {
+			[Register ("getReceipts", "()Ljava/util/List;", "GetGetReceiptsHandler")]
+			get {
+				if (id_getReceipts == IntPtr.Zero)
+					id_getReceipts = JNIEnv.GetMethodID (class_ref, "getReceipts", "()Ljava/util/List;");
+				return global::Android.Runtime.JavaList<global::Com.Amazon.Device.Iap.Model.Receipt>.FromJniHandle (JNIEnv.CallObjectMethod  (Handle, id_getReceipts), JniHandleOwnership.TransferLocalRef);
+			}
+		}
+
+		static IntPtr id_getRequestStatus;
+		[Register ("getRequestStatus", "()Lcom/amazon/device/iap/model/PurchaseUpdatesResponse$RequestStatus;", "")]
+		public unsafe global::Com.Amazon.Device.Iap.Model.PurchaseUpdatesResponse.RequestStatus GetRequestStatus ()
+		{
+			if (id_getRequestStatus == IntPtr.Zero)
+				id_getRequestStatus = JNIEnv.GetMethodID (class_ref, "getRequestStatus", "()Lcom/amazon/device/iap/model/PurchaseUpdatesResponse$RequestStatus;");
+			return global::Java.Lang.Object.GetObject<global::Com.Amazon.Device.Iap.Model.PurchaseUpdatesResponse.RequestStatus> (JNIEnv.CallObjectMethod  (Handle, id_getRequestStatus), JniHandleOwnership.TransferLocalRef);
+		}
+
+		/// <summary>
+		/// The outcome of the request; its own Java class, named with a $.
+		/// </summary>
+		[global::Android.Runtime.Register ("com/amazon/device/iap/model/PurchaseUpdatesResponse$RequestStatus", DoNotGenerateAcw=true)]
+		public sealed partial class RequestStatus : global::Java.Lang.Enum {
+
+			[Register ("SUCCESSFUL")]
+			public static global::Com.Amazon.Device.Iap.Model.PurchaseUpdatesResponse.RequestStatus Successful {
+				get {
+					if (SUCCESSFUL_jfieldId == IntPtr.Zero)
+						SUCCESSFUL_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "SUCCESSFUL", "Lcom/amazon/device/iap/model/PurchaseUpdatesResponse$RequestStatus;");
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, SUCCESSFUL_jfieldId);
+					return global::Java.Lang.Object.GetObject<global::Com.Amazon.Device.Iap.Model.PurchaseUpdatesResponse.RequestStatus> (__ret, JniHandleOwnership.TransferLocalRef);
+				}
+			}
+			static IntPtr SUCCESSFUL_jfieldId;
+
+			[Register ("FAILED")]
+			public static global::Com.Amazon.Device.Iap.Model.PurchaseUpdatesResponse.RequestStatus Failed {
+				get {
+					if (FAILED_jfieldId == IntPtr.Zero)
+						FAILED_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "FAILED", "Lcom/amazon/device/iap/model/PurchaseUpdatesResponse$RequestStatus;");
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, FAILED_jfieldId);
+					return global::Java.Lang.Object.GetObject<global::Com.Amazon.Device.Iap.Model.PurchaseUpdatesResponse.RequestStatus> (__ret, JniHandleOwnership.TransferLocalRef);
+				}
+			}
+			static IntPtr FAILED_jfieldId;
+
+			[Register ("NOT_SUPPORTED")]
+			public static global::Com.Amazon.Device.Iap.Model.PurchaseUpdatesResponse.RequestStatus NotSupported {
+				get {
+					if (NOT_SUPPORTED_jfieldId == IntPtr.Zero)
+						NOT_SUPPORTED_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "NOT_SUPPORTED", "Lcom/amazon/device/iap/model/PurchaseUpdatesResponse$RequestStatus;");
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, NOT_SUPPORTED_jfieldId);
+					return global::Java.Lang.Object.GetObject<global::Com.Amazon.Device.Iap.Model.PurchaseUpdatesResponse.RequestStatus> (__ret, JniHandleOwnership.TransferLocalRef);
+				}
+			}
+			static IntPtr NOT_SUPPORTED_jfieldId;
+
+			static IntPtr java_class_handle;
+			internal static IntPtr class_ref {
+				get {
+					return JNIEnv.FindClass ("com/amazon/device/iap/model/PurchaseUpdatesResponse$RequestStatus", ref java_class_handle);
+				}
+			}
+
+			protected override System.IntPtr ThresholdClass {
+				get { return class_ref; }
+			}
+
+			protected override global::System.Type ThresholdType {
+				get { return typeof (RequestStatus); }
+			}
+
+			internal RequestStatus (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+			{
+			}
+		}
+	}
+}
