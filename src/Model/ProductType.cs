@@ -53,11 +53,14 @@ namespace Com.Amazon.Device.Iap.Model
 			// The C# string is copied into a new Java string whose local reference must be freed
 			// once the call returns.
 			IntPtr native_p0 = JNIEnv.NewString (p0);
-			global::Com.Amazon.Device.Iap.Model.ProductType __ret = global::Java.Lang.Object.GetObject<global::Com.Amazon.Device.Iap.Model.ProductType> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-			// Freed only after the call, because Java reads the argument during the call; the
-			// result was already wrapped.
-			JNIEnv.DeleteLocalRef (native_p0);
-			return __ret;
+			try {
+				global::Com.Amazon.Device.Iap.Model.ProductType __ret = global::Java.Lang.Object.GetObject<global::Com.Amazon.Device.Iap.Model.ProductType> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+				return __ret;
+			} finally {
+				// Freed only after the call, because Java reads the argument during the call; also
+				// freed when valueOf throws for an unknown name.
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 		}
 
 		static IntPtr id_values;

@@ -339,10 +339,14 @@ namespace Com.Amazon.Device.Iap.Model
 					id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Lcom/amazon/device/iap/model/PurchaseResponse$RequestStatus;");
 				// A new local reference is made for the name on each call.
 				IntPtr native_p0 = JNIEnv.NewString (p0);
-				global::Com.Amazon.Device.Iap.Model.PurchaseResponse.RequestStatus __ret = global::Java.Lang.Object.GetObject<global::Com.Amazon.Device.Iap.Model.PurchaseResponse.RequestStatus> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-				// Freed after the result is wrapped, so the call has already read the argument.
-				JNIEnv.DeleteLocalRef (native_p0);
-				return __ret;
+				try {
+					global::Com.Amazon.Device.Iap.Model.PurchaseResponse.RequestStatus __ret = global::Java.Lang.Object.GetObject<global::Com.Amazon.Device.Iap.Model.PurchaseResponse.RequestStatus> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+					return __ret;
+				} finally {
+					// Freed after the call, so it has already read the argument, or thrown for an
+					// unknown name.
+					JNIEnv.DeleteLocalRef (native_p0);
+				}
 			}
 
 			static IntPtr id_values;

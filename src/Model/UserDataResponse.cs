@@ -267,16 +267,22 @@ namespace Com.Amazon.Device.Iap.Model
                     UserDataResponse.RequestStatus.id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID(UserDataResponse.RequestStatus.class_ref, "valueOf", "(Ljava/lang/String;)Lcom/amazon/device/iap/model/UserDataResponse$RequestStatus;");
                 }
                 // The name is copied into a new Java string for the call and that local reference
-                // is deleted once the result has been wrapped.
+                // is deleted once the call has returned or thrown.
                 IntPtr intPtr = JNIEnv.NewString(p0);
-                // Java valueOf throws for a name that is not one of FAILED, NOT_SUPPORTED or
-                // SUCCESSFUL, and that exception reaches the managed caller.
-                UserDataResponse.RequestStatus @object = global::Java.Lang.Object.GetObject<UserDataResponse.RequestStatus>(JNIEnv.CallStaticObjectMethod(UserDataResponse.RequestStatus.class_ref, UserDataResponse.RequestStatus.id_valueOf_Ljava_lang_String_, new JValue[]
+                try
                 {
-                    new JValue(intPtr)
-                }), JniHandleOwnership.TransferLocalRef);
-                JNIEnv.DeleteLocalRef(intPtr);
-                return @object;
+                    // Java valueOf throws for a name that is not one of FAILED, NOT_SUPPORTED or
+                    // SUCCESSFUL, and that exception reaches the managed caller.
+                    UserDataResponse.RequestStatus @object = global::Java.Lang.Object.GetObject<UserDataResponse.RequestStatus>(JNIEnv.CallStaticObjectMethod(UserDataResponse.RequestStatus.class_ref, UserDataResponse.RequestStatus.id_valueOf_Ljava_lang_String_, new JValue[]
+                    {
+                        new JValue(intPtr)
+                    }), JniHandleOwnership.TransferLocalRef);
+                    return @object;
+                }
+                finally
+                {
+                    JNIEnv.DeleteLocalRef(intPtr);
+                }
             }
             [global::Android.Runtime.RegisterAttribute("values", "()[Lcom/amazon/device/iap/model/UserDataResponse$RequestStatus;", "")]
             public static UserDataResponse.RequestStatus[] Values()
