@@ -119,13 +119,13 @@ namespace Com.Amazon.Device.Iap
             }
             // The managed collection is copied into a temporary Java Set that is deleted after the
             // call, so the request does not depend on it afterwards.
-            IntPtr intPtr = JavaSet<string>.ToLocalJniHandle(p0);
-            Com.Amazon.Device.Iap.Model.RequestId @object = global::Java.Lang.Object.GetObject<Com.Amazon.Device.Iap.Model.RequestId>(JNIEnv.CallStaticObjectMethod(PurchasingService.class_ref, PurchasingService.id_getProductData_Ljava_util_Set_, new JValue[]
+            IntPtr native_p0 = JavaSet<string>.ToLocalJniHandle(p0);
+            Com.Amazon.Device.Iap.Model.RequestId __ret = global::Java.Lang.Object.GetObject<Com.Amazon.Device.Iap.Model.RequestId>(JNIEnv.CallStaticObjectMethod(PurchasingService.class_ref, PurchasingService.id_getProductData_Ljava_util_Set_, new JValue[]
             {
-                new JValue(intPtr)
+                new JValue(native_p0)
             }), JniHandleOwnership.TransferLocalRef);
-            JNIEnv.DeleteLocalRef(intPtr);
-            return @object;
+            JNIEnv.DeleteLocalRef(native_p0);
+            return __ret;
         }
         /// <summary>
         /// The bool is passed as a Java boolean argument; the updates themselves arrive through the
@@ -154,13 +154,13 @@ namespace Com.Amazon.Device.Iap
             {
                 PurchasingService.id_notifyFulfillment_Ljava_lang_String_Lcom_amazon_device_iap_model_FulfillmentResult_ = JNIEnv.GetStaticMethodID(PurchasingService.class_ref, "notifyFulfillment", "(Ljava/lang/String;Lcom/amazon/device/iap/model/FulfillmentResult;)V");
             }
-            IntPtr intPtr = JNIEnv.NewString(p0);
+            IntPtr native_p0 = JNIEnv.NewString(p0);
             JNIEnv.CallStaticVoidMethod(PurchasingService.class_ref, PurchasingService.id_notifyFulfillment_Ljava_lang_String_Lcom_amazon_device_iap_model_FulfillmentResult_, new JValue[]
             {
-                new JValue(intPtr),
+                new JValue(native_p0),
                 new JValue(p1)
             });
-            JNIEnv.DeleteLocalRef(intPtr);
+            JNIEnv.DeleteLocalRef(native_p0);
         }
         /// <summary>
         /// Returns immediately with a request id; the purchase result arrives later through the
@@ -173,13 +173,13 @@ namespace Com.Amazon.Device.Iap
             {
                 PurchasingService.id_purchase_Ljava_lang_String_ = JNIEnv.GetStaticMethodID(PurchasingService.class_ref, "purchase", "(Ljava/lang/String;)Lcom/amazon/device/iap/model/RequestId;");
             }
-            IntPtr intPtr = JNIEnv.NewString(p0);
-            Com.Amazon.Device.Iap.Model.RequestId @object = global::Java.Lang.Object.GetObject<Com.Amazon.Device.Iap.Model.RequestId>(JNIEnv.CallStaticObjectMethod(PurchasingService.class_ref, PurchasingService.id_purchase_Ljava_lang_String_, new JValue[]
+            IntPtr native_p0 = JNIEnv.NewString(p0);
+            Com.Amazon.Device.Iap.Model.RequestId __ret = global::Java.Lang.Object.GetObject<Com.Amazon.Device.Iap.Model.RequestId>(JNIEnv.CallStaticObjectMethod(PurchasingService.class_ref, PurchasingService.id_purchase_Ljava_lang_String_, new JValue[]
             {
-                new JValue(intPtr)
+                new JValue(native_p0)
             }), JniHandleOwnership.TransferLocalRef);
-            JNIEnv.DeleteLocalRef(intPtr);
-            return @object;
+            JNIEnv.DeleteLocalRef(native_p0);
+            return __ret;
         }
         /// <summary>
         /// Registers the context and listener with the Java service; both are passed as Java

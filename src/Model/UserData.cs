@@ -23,10 +23,10 @@ namespace Com.Amazon.Device.Iap.Model
                 {
                     CREATOR_jfieldId = JNIEnv.GetStaticFieldID(class_ref, "CREATOR", "Landroid/os/Parcelable$Creator;");
                 }
-                IntPtr @static = JNIEnv.GetStaticObjectField(class_ref, CREATOR_jfieldId);
+                IntPtr __ret = JNIEnv.GetStaticObjectField(class_ref, CREATOR_jfieldId);
                 // TransferLocalRef hands the local reference to the wrapper, which releases it, so
                 // the handle must not be deleted again here.
-                return global::Java.Lang.Object.GetObject<global::Android.OS.IParcelableCreator>(@static, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<global::Android.OS.IParcelableCreator>(__ret, JniHandleOwnership.TransferLocalRef);
             }
             set
             {
@@ -36,9 +36,9 @@ namespace Com.Amazon.Device.Iap.Model
                 }
                 // The managed value is turned into a temporary local reference, written into the
                 // static field, then released, so no reference leaks per call.
-                IntPtr value2 = JNIEnv.ToLocalJniHandle(value);
-                JNIEnv.SetStaticField(class_ref, CREATOR_jfieldId, value2);
-                JNIEnv.DeleteLocalRef(value2);
+                IntPtr native_value = JNIEnv.ToLocalJniHandle(value);
+                JNIEnv.SetStaticField(class_ref, CREATOR_jfieldId, native_value);
+                JNIEnv.DeleteLocalRef(native_value);
             }
         }
         internal static IntPtr java_class_handle;

@@ -164,8 +164,8 @@ namespace Com.Amazon.Device.Iap.Model
                     }
                     // GetStaticObjectField returns a local reference that the wrapper takes over
                     // through TransferLocalRef.
-                    IntPtr @static = JNIEnv.GetStaticObjectField(class_ref, FAILED_jfieldId);
-                    return global::Java.Lang.Object.GetObject<Com.Amazon.Device.Iap.Model.UserDataResponse.RequestStatus>(@static, JniHandleOwnership.TransferLocalRef);
+                    IntPtr __ret = JNIEnv.GetStaticObjectField(class_ref, FAILED_jfieldId);
+                    return global::Java.Lang.Object.GetObject<Com.Amazon.Device.Iap.Model.UserDataResponse.RequestStatus>(__ret, JniHandleOwnership.TransferLocalRef);
                 }
                 set
                 {
@@ -175,9 +175,9 @@ namespace Com.Amazon.Device.Iap.Model
                     }
                     // The setter writes straight to the Java static field and releases its
                     // temporary local reference afterwards.
-                    IntPtr value2 = JNIEnv.ToLocalJniHandle(value);
-                    JNIEnv.SetStaticField(class_ref, FAILED_jfieldId, value2);
-                    JNIEnv.DeleteLocalRef(value2);
+                    IntPtr native_value = JNIEnv.ToLocalJniHandle(value);
+                    JNIEnv.SetStaticField(class_ref, FAILED_jfieldId, native_value);
+                    JNIEnv.DeleteLocalRef(native_value);
                 }
             }
             [Register("NOT_SUPPORTED")]
@@ -189,8 +189,8 @@ namespace Com.Amazon.Device.Iap.Model
                     {
                         NOT_SUPPORTED_jfieldId = JNIEnv.GetStaticFieldID(class_ref, "NOT_SUPPORTED", "Lcom/amazon/device/iap/model/UserDataResponse$RequestStatus;");
                     }
-                    IntPtr @static = JNIEnv.GetStaticObjectField(class_ref, NOT_SUPPORTED_jfieldId);
-                    return global::Java.Lang.Object.GetObject<Com.Amazon.Device.Iap.Model.UserDataResponse.RequestStatus>(@static, JniHandleOwnership.TransferLocalRef);
+                    IntPtr __ret = JNIEnv.GetStaticObjectField(class_ref, NOT_SUPPORTED_jfieldId);
+                    return global::Java.Lang.Object.GetObject<Com.Amazon.Device.Iap.Model.UserDataResponse.RequestStatus>(__ret, JniHandleOwnership.TransferLocalRef);
                 }
                 set
                 {
@@ -198,9 +198,9 @@ namespace Com.Amazon.Device.Iap.Model
                     {
                         NOT_SUPPORTED_jfieldId = JNIEnv.GetStaticFieldID(class_ref, "NOT_SUPPORTED", "Lcom/amazon/device/iap/model/UserDataResponse$RequestStatus;");
                     }
-                    IntPtr value2 = JNIEnv.ToLocalJniHandle(value);
-                    JNIEnv.SetStaticField(class_ref, NOT_SUPPORTED_jfieldId, value2);
-                    JNIEnv.DeleteLocalRef(value2);
+                    IntPtr native_value = JNIEnv.ToLocalJniHandle(value);
+                    JNIEnv.SetStaticField(class_ref, NOT_SUPPORTED_jfieldId, native_value);
+                    JNIEnv.DeleteLocalRef(native_value);
                 }
             }
             [Register("SUCCESSFUL")]
@@ -212,8 +212,8 @@ namespace Com.Amazon.Device.Iap.Model
                     {
                         SUCCESSFUL_jfieldId = JNIEnv.GetStaticFieldID(class_ref, "SUCCESSFUL", "Lcom/amazon/device/iap/model/UserDataResponse$RequestStatus;");
                     }
-                    IntPtr @static = JNIEnv.GetStaticObjectField(class_ref, SUCCESSFUL_jfieldId);
-                    return global::Java.Lang.Object.GetObject<Com.Amazon.Device.Iap.Model.UserDataResponse.RequestStatus>(@static, JniHandleOwnership.TransferLocalRef);
+                    IntPtr __ret = JNIEnv.GetStaticObjectField(class_ref, SUCCESSFUL_jfieldId);
+                    return global::Java.Lang.Object.GetObject<Com.Amazon.Device.Iap.Model.UserDataResponse.RequestStatus>(__ret, JniHandleOwnership.TransferLocalRef);
                 }
                 set
                 {
@@ -221,9 +221,9 @@ namespace Com.Amazon.Device.Iap.Model
                     {
                         SUCCESSFUL_jfieldId = JNIEnv.GetStaticFieldID(class_ref, "SUCCESSFUL", "Lcom/amazon/device/iap/model/UserDataResponse$RequestStatus;");
                     }
-                    IntPtr value2 = JNIEnv.ToLocalJniHandle(value);
-                    JNIEnv.SetStaticField(class_ref, SUCCESSFUL_jfieldId, value2);
-                    JNIEnv.DeleteLocalRef(value2);
+                    IntPtr native_value = JNIEnv.ToLocalJniHandle(value);
+                    JNIEnv.SetStaticField(class_ref, SUCCESSFUL_jfieldId, native_value);
+                    JNIEnv.DeleteLocalRef(native_value);
                 }
             }
             internal static IntPtr java_class_handle;
@@ -268,20 +268,20 @@ namespace Com.Amazon.Device.Iap.Model
                 }
                 // The name is copied into a new Java string for the call and that local reference
                 // is deleted once the call has returned or thrown.
-                IntPtr intPtr = JNIEnv.NewString(p0);
+                IntPtr native_p0 = JNIEnv.NewString(p0);
                 try
                 {
                     // Java valueOf throws for a name that is not one of FAILED, NOT_SUPPORTED or
                     // SUCCESSFUL, and that exception reaches the managed caller.
-                    UserDataResponse.RequestStatus @object = global::Java.Lang.Object.GetObject<UserDataResponse.RequestStatus>(JNIEnv.CallStaticObjectMethod(UserDataResponse.RequestStatus.class_ref, UserDataResponse.RequestStatus.id_valueOf_Ljava_lang_String_, new JValue[]
+                    UserDataResponse.RequestStatus __ret = global::Java.Lang.Object.GetObject<UserDataResponse.RequestStatus>(JNIEnv.CallStaticObjectMethod(UserDataResponse.RequestStatus.class_ref, UserDataResponse.RequestStatus.id_valueOf_Ljava_lang_String_, new JValue[]
                     {
-                        new JValue(intPtr)
+                        new JValue(native_p0)
                     }), JniHandleOwnership.TransferLocalRef);
-                    return @object;
+                    return __ret;
                 }
                 finally
                 {
-                    JNIEnv.DeleteLocalRef(intPtr);
+                    JNIEnv.DeleteLocalRef(native_p0);
                 }
             }
             [global::Android.Runtime.RegisterAttribute("values", "()[Lcom/amazon/device/iap/model/UserDataResponse$RequestStatus;", "")]
