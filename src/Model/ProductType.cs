@@ -54,8 +54,7 @@ namespace Com.Amazon.Device.Iap.Model
 			// once the call returns.
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			try {
-				global::Com.Amazon.Device.Iap.Model.ProductType __ret = global::Java.Lang.Object.GetObject<global::Com.Amazon.Device.Iap.Model.ProductType> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::Com.Amazon.Device.Iap.Model.ProductType> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				// Freed only after the call, because Java reads the argument during the call; also
 				// freed when valueOf throws for an unknown name.

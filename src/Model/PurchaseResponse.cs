@@ -340,8 +340,7 @@ namespace Com.Amazon.Device.Iap.Model
 				// A new local reference is made for the name on each call.
 				IntPtr native_p0 = JNIEnv.NewString (p0);
 				try {
-					global::Com.Amazon.Device.Iap.Model.PurchaseResponse.RequestStatus __ret = global::Java.Lang.Object.GetObject<global::Com.Amazon.Device.Iap.Model.PurchaseResponse.RequestStatus> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-					return __ret;
+					return global::Java.Lang.Object.GetObject<global::Com.Amazon.Device.Iap.Model.PurchaseResponse.RequestStatus> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
 				} finally {
 					// Freed after the call, so it has already read the argument, or thrown for an
 					// unknown name.

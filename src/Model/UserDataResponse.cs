@@ -273,11 +273,10 @@ namespace Com.Amazon.Device.Iap.Model
                 {
                     // Java valueOf throws for a name that is not one of FAILED, NOT_SUPPORTED or
                     // SUCCESSFUL, and that exception reaches the managed caller.
-                    UserDataResponse.RequestStatus __ret = global::Java.Lang.Object.GetObject<UserDataResponse.RequestStatus>(JNIEnv.CallStaticObjectMethod(UserDataResponse.RequestStatus.class_ref, UserDataResponse.RequestStatus.id_valueOf_Ljava_lang_String_, new JValue[]
+                    return global::Java.Lang.Object.GetObject<UserDataResponse.RequestStatus>(JNIEnv.CallStaticObjectMethod(UserDataResponse.RequestStatus.class_ref, UserDataResponse.RequestStatus.id_valueOf_Ljava_lang_String_, new JValue[]
                     {
                         new JValue(native_p0)
                     }), JniHandleOwnership.TransferLocalRef);
-                    return __ret;
                 }
                 finally
                 {
